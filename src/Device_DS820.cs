@@ -1,0 +1,126 @@
+using System;
+using System.Text;
+using System.Globalization;
+
+namespace PrinterInfo
+{
+    /// <summary>
+    /// One DS820 printer on one port. Each property read goes to the native layer again, and
+    /// results are not cached.
+    /// </summary>
+    class Device_DS820 : IPrintable
+    {
+        public Device_DS820(int portNumber)
+        {
+            this.portNumber = portNumber;
+        }
+
+        #region IPrintable Members
+
+        public string Name
+        {
+            get
+            {
+                // Looks up the display name by the numeric value of DeviceType. Port 4 gives
+                // "<type name>-04", and ports of 100 and above show all their digits.
+                return String.Format("{0}-{1}", UIConverter.Instance.GetString("PrinterTypes", ((int)DeviceType).ToString(), CultureInfo.CurrentCulture), this.portNumber.ToString("00"));
+            }
+        }
+
+        public string SerialNumber
+        {
+            get { return Cx_Native.GetSerialNumber(this.portNumber); }
+        }
+
+        public string Firmware
+        {
+            get { return Cx_Native.GetFirmwareVersion(this.portNumber); }
+        }
+
+        public int portNumber { get; set; }
+
+
+        #endregion
+
+        #region IPrintable Members
+
+
+        public string Resolution
+        {
+            get { return Cx_Native.GetResolution(this.portNumber); }
+        }
+
+        public string MediaType
+        {
+            get { return Cx_Native.GetMediaType(this.portNumber).ToString(); }
+        }
+
+        public DeviceTypes DeviceType
+        {
+            get { return DeviceTypes.DS820; }
+        }
+
+        public int PrinterLifeCount
+        {
+            get { return Cx_Native.GetLifeCounter(this.portNumber); }
+        }
+
+        #endregion
+
+        #region IPrintable Members
+
+
+        public int CounterA
+        {
+            get { return Cx_Native.GetCounterA(this.portNumber); }
+        }
+
+        public int CounterB
+        {
+            get { return Cx_Native.GetCounterB(this.portNumber); }
+        }
+
+        #endregion
+
+        #region IPrintable Members
+
+
+        public int xRes
+        {
+            get { return Cx_Native.xRes(this.portNumber); }
+        }
+
+        public int yRes
+        {
+            get { return Cx_Native.yRes(this.portNumber); }
+        }
+
+        public bool isTowerPrinter
+        {
+            // A DS820 unit is never reported as a tower printer.
+            get { return false; }
+        }
+
+        #endregion
+
+        #region IPrintable Members
+
+        public string CVD
+        {
+            get { return Cx_Native.GetColorDataVersionWrapper(this.portNumber); }
+        }
+
+        public string Status
+        {
+            get { return Cx_Native.GetStatus(this.portNumber); }
+        }
+
+        public string MediaRemaining
+        {
+            // Passes 0 as the second argument, like DS620. The other device classes pass 50.
+            get { return Cx_Native.GetMediaCounterWrapper(this.portNumber, 0).ToString(); }
+        }
+
+        #endregion
+    }
+}
