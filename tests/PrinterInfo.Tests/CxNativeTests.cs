@@ -1,0 +1,74 @@
+using System.Linq;
+using Xunit;
+
+namespace PrinterInfo.Tests
+{
+    /// <summary>
+    /// The rules that the listed values rest on, read through the CspStat stand-in.
+    /// </summary>
+    public class CxNativeTests
+    {
+        private static IPrintable[] Load(params string[] printers)
+        {
+            Printers.Attach(printers);
+            CspStat.Instance.LoadCitizenPrinters();
+            return CspStat.Instance.ToArray();
+        }
+
+        [Theory]
+        [InlineData(0x80000000u, "System error")]
+        [InlineData(0x00010001u, "OK")]
+        [InlineData(0x00010040u, "Motor cooling")]
+        [InlineData(0x00010003u, "System error")]
+        [InlineData(0x00080001u, "System error")]
+        [InlineData(0x00020002u, "Paper jam")]
+        [InlineData(0x002000B1u, "Duplex unit: cutter error")]
+        [InlineData(0x00040010u, "Hardware error")]
+        [InlineData(0x00100002u, "Firmware update: writing")]
+        [InlineData(0x00140002u, "Hardware error")]
+        [InlineData(0x00000000u, "System error")]
+        public void StatusWordsShowTheirGroupsText(uint status, string text)
+        {
+            Assert.Equal(text, Cx_Native.ConvertToLocalStatus(status));
+        }
+
+        [Fact]
+        public void EachSupportedModelCodeAddsOneDeviceOnItsPort()
+        {
+            Assert.Equal(new[] { "CV-01", "CW-02", "DS40-03", "DS80-04", "RX-05", "CW02-06" },
+                Load("0 A F - 0 0 - 0 0 0 0 - 0", "1 A F - 0 0 - 0 0 0 0 - 0", "2 A F - 0 0 - 0 0 0 0 - 0", "3 A F - 0 0 - 0 0 0 0 - 0",
+                    "4 A F - 0 0 - 0 0 0 0 - 0", "5 A F - 0 0 - 0 0 0 0 - 0", "6 A F - 0 0 - 0 0 0 0 - 0", "7 A F - 0 0 - 0 0 0 0 - 0")
+                .Select(printer => printer.Name));
+            Assert.Equal(new[] { "DS80DX-00", "DS620-03", "DS820-04" },
+                Load("8 A F - 0 0 - 0 0 0 0 - 0", "9 A F - 0 0 - 0 0 0 0 - 0", "10 A F - 0 0 - 0 0 0 0 - 0", "20 A F - 0 0 - 0 0 0 0 - 0",
+                    "30 A F - 0 0 - 0 0 0 0 - 0", "99 A F - 0 0 - 0 0 0 0 - 0")
+                .Select(printer => printer.Name));
+        }
+
+        [Fact]
+        public void TowerPrintersAreKnownByTheirFirmware()
+        {
+            Assert.Equal(new[] { true, false, true, true, false, true, false, false },
+                Load("3 A DS40M1 - 0 0 - 0 0 0 0 - 0", "3 A DS40X1 - 0 0 - 0 0 0 0 - 0", "20 A DS40M1 - 0 0 - 0 0 0 0 - 0",
+                    "4 A DS80M1 - 0 0 - 0 0 0 0 - 0", "4 A DS40M1 - 0 0 - 0 0 0 0 - 0", "8 A DS80M1 D1 0 0 - 0 0 0 0 - 0",
+                    "30 A DS80M1 - 0 0 - 0 0 0 0 - 0", "1 A DS80M1 - 0 0 - 0 0 0 0 - 0")
+                .Select(printer => printer.isTowerPrinter));
+        }
+
+        [Fact]
+        public void TheDuplexFirmwareFollowsThePrinterFirmwareOrShowsUnknown()
+        {
+            Assert.Equal(new[] { "DS80M1 / D2", "DS80M1 / Unknown" },
+                Load("8 A DS80M1 D2 0 0 - 0 0 0 0 - 0", "8 A DS80M1 - 0 0 - 0 0 0 0 - 0").Select(printer => printer.Firmware));
+        }
+
+        [Fact]
+        public void MediaShowsItsTextAndTheCounterLessTheModelsOffset()
+        {
+            IPrintable[] printers = Load("1 A F - 0 0 200 0 0 0 700 - 0", "20 A F - 0 0 999 0 0 0 700 - 0", "30 A F - 0 0 - 0 0 0 700 - 0");
+            Assert.Equal(new[] { "L", "999", "Unknown" }, printers.Select(printer => printer.MediaType));
+            Assert.Equal(new[] { "650", "700", "700" }, printers.Select(printer => printer.MediaRemaining));
+            Assert.Equal("Unknown", printers[0].CVD);
+        }
+    }
+}
