@@ -15,6 +15,11 @@ namespace PrinterInfo.Tests
             return CspStat.Instance.ToArray();
         }
 
+        private static IPrintable[] LoadModels(params int[] models)
+        {
+            return Load(models.Select(model => model + " A F - 0 0 - 0 0 0 0 - 0").ToArray());
+        }
+
         [Theory]
         [InlineData(0x80000000u, "System error")]
         [InlineData(0x00010001u, "OK")]
@@ -35,14 +40,11 @@ namespace PrinterInfo.Tests
         [Fact]
         public void EachSupportedModelCodeAddsOneDeviceOnItsPort()
         {
+            // The library reports at most eight printers at once.
             Assert.Equal(new[] { "CV-01", "CW-02", "DS40-03", "DS80-04", "RX-05", "CW02-06" },
-                Load("0 A F - 0 0 - 0 0 0 0 - 0", "1 A F - 0 0 - 0 0 0 0 - 0", "2 A F - 0 0 - 0 0 0 0 - 0", "3 A F - 0 0 - 0 0 0 0 - 0",
-                    "4 A F - 0 0 - 0 0 0 0 - 0", "5 A F - 0 0 - 0 0 0 0 - 0", "6 A F - 0 0 - 0 0 0 0 - 0", "7 A F - 0 0 - 0 0 0 0 - 0")
-                .Select(printer => printer.Name));
+                LoadModels(0, 1, 2, 3, 4, 5, 6, 7).Select(printer => printer.Name));
             Assert.Equal(new[] { "DS80DX-00", "DS620-03", "DS820-04" },
-                Load("8 A F - 0 0 - 0 0 0 0 - 0", "9 A F - 0 0 - 0 0 0 0 - 0", "10 A F - 0 0 - 0 0 0 0 - 0", "20 A F - 0 0 - 0 0 0 0 - 0",
-                    "30 A F - 0 0 - 0 0 0 0 - 0", "99 A F - 0 0 - 0 0 0 0 - 0")
-                .Select(printer => printer.Name));
+                LoadModels(8, 9, 10, 20, 30, 99).Select(printer => printer.Name));
         }
 
         [Fact]
