@@ -32,7 +32,7 @@ static int read_field(int port, int field, char value[256])
     int i = 0, found = 0;
     if (!file)
         return 0;
-    while (!found && fgets(line, sizeof line, file))
+    while (fgets(line, sizeof line, file))
     {
         if (i++ != port)
             continue;
