@@ -16,7 +16,7 @@
 #include <string.h>
 
 enum { MODEL, SERIAL, FIRMWARE, DUPLEX, RES_H, RES_V, MEDIA, LIFE, COUNTER_A, COUNTER_B,
-       MEDIA_COUNTER, CVD, STATUS, FIELD_COUNT };
+       MEDIA_COUNTER, CVD, STATUS };
 
 static FILE *open_printers(void)
 {
