@@ -20,7 +20,8 @@ namespace PrinterInfo
                 {
                     lock (syncRoot)
                     {
-                        instance = new CspStat();
+                        if (instance == null)
+                            instance = new CspStat();
                     }
                 }
 

@@ -233,7 +233,7 @@ namespace PrinterInfo
          /// </summary>
          internal static string GetFirmwareVersion(int portNumber)
          {
-             string firmWareVersion = null;
+             string firmWareVersion = "";
              IntPtr msgptr = Marshal.AllocHGlobal(256);
              int nret = 0;
              // Only the native call is held under the lock. Allocating memory and converting the
@@ -252,8 +252,8 @@ namespace PrinterInfo
          }
 
          /// <summary>
-         /// This works like GetFirmwareVersion, but it returns an empty string when the library
-         /// writes nothing.
+         /// This works like GetFirmwareVersion and also returns an empty string when the library
+         /// writes nothing, but it does not trim the text.
          /// </summary>
          public static string GetDuplexFirmwareVersion(int printerPort)
          {
@@ -275,7 +275,7 @@ namespace PrinterInfo
          /// </summary>
          internal static string GetSerialNumber(int portNumber)
          {
-             string serialNumber = null;
+             string serialNumber = "";
              IntPtr msgptr = Marshal.AllocHGlobal(256);
              int nret = 0;
              lock (lockObj)

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using Xunit;
 
 namespace PrinterInfo.Tests
@@ -18,6 +20,26 @@ namespace PrinterInfo.Tests
         private static IPrintable[] LoadModels(params int[] models)
         {
             return Load(models.Select(model => model + " A F - 0 0 - 0 0 0 0 - 0").ToArray());
+        }
+
+        [Fact]
+        public void TwoThreadsReadingTheListBeforeItExistsGetTheSameList()
+        {
+            FieldInfo instance = typeof(CspStat).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+            object syncRoot = typeof(CspStat).GetField("syncRoot", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            CspStat mine, other = null;
+            Thread thread = new Thread(() => other = CspStat.Instance);
+            lock (syncRoot)
+            {
+                instance.SetValue(null, null);
+                thread.Start();
+                // The other thread has found no list and waits for the lock.
+                while ((thread.ThreadState & ThreadState.WaitSleepJoin) == 0)
+                    Thread.Sleep(10);
+                mine = CspStat.Instance;
+            }
+            thread.Join();
+            Assert.Same(mine, other);
         }
 
         [Theory]

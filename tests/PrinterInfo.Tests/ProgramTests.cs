@@ -91,7 +91,8 @@ namespace PrinterInfo.Tests
             Printers.Attach(
                 "1 CV0001 CV1.05 - 300 300 200 1520 10 2 650 1.2 0x00010001",
                 "7 XX0007 X1.00 - 300 300 100 0 0 0 0 - 0x00010001",
-                "8 DS80D0044 DS80M2.20 - 300 600 500 1204 7 3 100 1.40 0x00020001");
+                "8 DS80D0044 DS80M2.20 - 300 600 500 1204 7 3 100 1.40 0x00020001",
+                "3 - - - 300 300 200 10 0 0 100 - 0x00010001");
             bool hidden = false;
             string[][] rows = null;
             string header = null;
@@ -108,6 +109,8 @@ namespace PrinterInfo.Tests
             {
                 new[] { "CV-00", "CV0001", "CV1.05", "0", "300x300", "L", "CV", "1520", "10", "2", "300", "300", "False", "1.2", "OK", "600" },
                 new[] { "DS80DX-02", "DS80D0044", "DS80M2.20 / Unknown", "2", "300x600", "8x10", "DS80Duplex", "1204", "7", "3", "300", "600", "True", "1.40", "Cover open", "50" },
+                // A printer that reports no serial number or firmware, as one offline does.
+                new[] { "DS40-03", "", "", "3", "300x300", "L", "DS40", "10", "0", "0", "300", "300", "False", "Unknown", "OK", "50" },
             }, rows);
             Assert.Equal("Serial number", header);
         }
