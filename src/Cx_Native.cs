@@ -296,8 +296,7 @@ namespace PrinterInfo
          /// </summary>
          internal static string GetResolution(int portNumber)
          {
-             int i = GetResolutionH(portNumber); 
-             return i.ToString()+"x"+ GetResolutionV(portNumber).ToString();
+             return GetResolutionH(portNumber).ToString()+"x"+ GetResolutionV(portNumber).ToString();
          }
 
          internal static int xRes(int portNumber){
@@ -312,7 +311,6 @@ namespace PrinterInfo
          }
          internal static string GetMediaType(int portNumber)
          {
-             string mediaName = null;
              IntPtr media = Marshal.AllocHGlobal(256);
              int nret = 0;
              lock (lockObj)
@@ -326,8 +324,7 @@ namespace PrinterInfo
                  Marshal.FreeHGlobal(media);
                  return UIConverter.Instance.GetString("PaperTypes", CxMeidaTypes.Unknown.ToString(), CultureInfo.CurrentCulture);
              }
-             mediaName = null;
-             mediaName=Marshal.PtrToStringAnsi(media);
+             string mediaName = Marshal.PtrToStringAnsi(media);
              Marshal.FreeHGlobal(media);
              // The library writes the media as decimal text, and that number becomes a member of
              // the media-type enum. For example, "200" gives _L and the resource key "_L". The
