@@ -392,7 +392,7 @@ namespace PrinterInfo
              lock (lockObj)
              {
                  uint status = nGetStatus(portno);
-                 return ConvertToLocalStatus(status).ToString();
+                 return ConvertToLocalStatus(status);
              }
          }
 

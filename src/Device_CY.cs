@@ -57,7 +57,7 @@ namespace PrinterInfo
         //Displays default mediatype of printer
         public string MediaType
         {
-            get { return Cx_Native.GetMediaType(portNumber).ToString(); }
+            get { return Cx_Native.GetMediaType(portNumber); }
         }
 
         public DeviceTypes DeviceType

@@ -48,7 +48,7 @@ namespace PrinterInfo
 
         public string MediaType
         {
-            get { return Cx_Native.GetMediaType(this.portNumber).ToString(); }
+            get { return Cx_Native.GetMediaType(this.portNumber); }
         }
 
         public DeviceTypes DeviceType
