@@ -29,8 +29,6 @@ namespace PrinterInfo
             }
         }
 
-        IPrintable printer;
-
         internal void LoadCitizenPrinters()
         {
             // Emptied first so that each reload replaces the list rather than appending
@@ -63,48 +61,39 @@ namespace PrinterInfo
                         continue;
 
                     case 1:
-                        printer = new Device_CV(i);
-                        Add(printer);
+                        Add(new Device_CV(i));
                         continue;
 
                     case 2:
-                        printer = new Device_CW(i);
-                        Add(printer);
+                        Add(new Device_CW(i));
                         continue;
 
                     case 3:
-                        printer = new Device_DS40(i);
-                        Add(printer);
+                        Add(new Device_DS40(i));
                         continue;
 
                     case 5:
-                        printer = new Device_RX(i);
-                        Add(printer);
+                        Add(new Device_RX(i));
                         continue;
 
                     case 6:
-                        printer = new Device_CW02(i);
-                        Add(printer);
+                        Add(new Device_CW02(i));
                         continue;
 
                     case 4:
-                        printer = new Device_DS80(i);
-                        Add(printer);
+                        Add(new Device_DS80(i));
                         continue;
 
                     case 8:
-                        printer = new Device_DS80Duplex(i);
-                        Add(printer);
+                        Add(new Device_DS80Duplex(i));
                         continue;
 
                     case 20:
-                        printer = new Device_DS620(i);
-                        Add(printer);
+                        Add(new Device_DS620(i));
                         continue;
 
                     case 30:
-                        printer = new Device_DS820(i);
-                        Add(printer);
+                        Add(new Device_DS820(i));
                         continue;
                 }
             }
