@@ -41,14 +41,9 @@ namespace PrinterInfo
                 // as empty.
                 string duplexFirmware = Cx_Native.GetDuplexFirmwareVersion(this.portNumber).Trim();
 
-                string output = "";
-
-                output += printerFirmware + " / ";
                 // An empty duplex version shows the localised "Unknown" text. For example,
                 // "<printer fw> / " followed by that text.
-                output += (duplexFirmware != "" ? duplexFirmware : UIConverter.Instance.GetString("PrinterInfo", "Unknown", CultureInfo.CurrentCulture));
-
-                return output;
+                return printerFirmware + " / " + (duplexFirmware != "" ? duplexFirmware : UIConverter.Instance.GetString("PrinterInfo", "Unknown", CultureInfo.CurrentCulture));
             }
         }
 
